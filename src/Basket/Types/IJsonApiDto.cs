@@ -1,0 +1,9 @@
+namespace Basket.Types
+{
+	public interface IJsonApiDto
+	{
+		string Id { get; }
+		string Type { get; }
+	}
+
+}
