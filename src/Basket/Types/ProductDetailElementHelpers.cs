@@ -24,10 +24,7 @@ namespace Basket.Types
       if (elements == null || !elements.Any())
         return elements;
 
-      var index = elements.Max(x => x.Index);
-
-      if (index == 0)
-        index++;
+      var index = elements.Max(x => x.Index) + 1;
 
       foreach (var element in elements)
       {

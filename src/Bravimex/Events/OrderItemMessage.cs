@@ -31,6 +31,22 @@ namespace Bravimex.Events
         public IEnumerable<PriceModifierMessage> PriceModifiers { get; set; }
         public IEnumerable<DiscountMessage> Discounts { get; set; }
     }
+    /// <summary>
+    /// One detail line of an order item; consumers filter and sort it with
+    /// ProductDetailElementHelpers.
+    /// </summary>
+    public class OrderItemDetailMessage : IProductDetailElement
+    {
+        public string Key { get; set; }
+        public int Quantity { get; set; }
+        public decimal Price { get; set; }
+        public string Content { get; set; }
+        public string Value { get; set; }
+        public Consumers? Consumers { get; set; }
+        public int Index { get; set; }
+        public bool IsGroup { get; set; }
+        public string ParentKey { get; set; }
+    }
     public class PriceModifierMessage
     {
         public string Name { get; set; }
