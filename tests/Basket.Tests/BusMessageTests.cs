@@ -64,14 +64,26 @@ namespace Basket.Tests
                 }
             };
 
-            var message = await PublishAndReceive<OrderReadyToSend, OrderReadyToSend>(new OrderReadyToSend { Order = order, CompanyId = 7 });
+            var sent = new OrderReadyToSend { Order = order, CompanyId = 7 };
+            var message = await PublishAndReceive<OrderReadyToSend, OrderReadyToSend>(sent);
             var item = message.Order.Items.Single();
 
+            Assert.Equal(sent.CorrelationId, message.CorrelationId);
             Assert.Equal(7, message.CompanyId);
             Assert.Equal("frame,Width", string.Join(",", item.Details.Select(x => x.Key)));
             Assert.True(item.Details.First().IsGroup);
             Assert.Equal(Consumers.Sap, item.Details.Last().Consumers);
             Assert.Equal("Width", item.SortingDefinitions.GetSortingDefinitions(Consumers.EmailKsc).Single());
+        }
+
+        [Fact]
+        public void OrderEmailMessagesKeepOneCorrelationId()
+        {
+            var email = new SendOrderEmail();
+            var confirmation = new SubcontractorOrderConfirmation();
+
+            Assert.Equal(email.CorrelationId, email.CorrelationId);
+            Assert.Equal(confirmation.CorrelationId, confirmation.CorrelationId);
         }
     }
 }

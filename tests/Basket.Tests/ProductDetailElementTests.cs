@@ -63,6 +63,8 @@ namespace Basket.Tests
             Assert.Equal("handle,colour,orphan,frame,width,height", Keys(Tree().ReSortConsideringGroups(definitions, SortingDefinitionsPosition.Begin)));
             Assert.Equal("orphan,handle,colour,frame,width,height", Keys(Tree().ReSortConsideringGroups(definitions, SortingDefinitionsPosition.End)));
             Assert.Equal("colour,handle,orphan,frame,width,height", Keys(Tree().ReSortConsideringGroups(new List<string> { "handle" })));
+            Assert.Equal("b,a", Keys(new List<OfferItemDetailResponseDto> { Line("a", 1), Line("b", 2) }.ReSortConsideringGroups(new List<string> { "v", "w", "x", "y", "b" }, SortingDefinitionsPosition.Begin)));
+            Assert.Equal("b,a", Keys(new List<OfferItemDetailResponseDto> { Line("a", 10), Line("b", 20) }.ReSortConsideringGroups(new List<string> { "a", "c" }, SortingDefinitionsPosition.End)));
         }
 
         [Fact]

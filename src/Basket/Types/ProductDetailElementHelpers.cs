@@ -84,14 +84,14 @@ namespace Basket.Types
                             case SortingDefinitionsPosition.Begin: 
                               var beginIndex = sortingDefinitions.IndexOf(x.Key);
                               // Unlisted keys are pushed past every listed position, which is
-                              // below elements.Count.
+                              // below sortingDefinitions.Count.
                               if (beginIndex < 0)
-                                return x.Index + elements.Count + 1;
+                                return x.Index + sortingDefinitions.Count + 1;
                               return beginIndex;
                               case SortingDefinitionsPosition.End: 
                                 var endIndex = sortingDefinitions.IndexOf(x.Key);
                                 if (endIndex < 0)
-                                  return x.Index - elements.Count - 1;
+                                  return x.Index - elements.Max(e => e.Index) - 1;
                                 return endIndex;
                             default: throw new ArgumentOutOfRangeException(nameof(position), position, null);
                           }

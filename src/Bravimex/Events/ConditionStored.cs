@@ -9,9 +9,9 @@ namespace Bravimex.Events
   public class ConditionStored : CorrelatedBy<Guid>
   {
     /// <summary>
-    /// Read-only with no setter, so this keeps the Guid default unless a serialiser writes it.
+    /// Set by the publisher; it keeps the Guid default when left unset.
     /// </summary>
-    public Guid CorrelationId { get; }
+    public Guid CorrelationId { get; set; }
     public IReadOnlyList<ConditionDto> Conditions { get; set; }
   }
 }

@@ -8,7 +8,7 @@ namespace Bravimex.Events
     /// </summary>
     public class SubcontractorOrderConfirmation : CorrelatedBy<Guid>
     {
-        public Guid CorrelationId => Guid.NewGuid();
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public string EmailTo { get; set; }
         public OrderMessage Order { get; set; }
         public string ParentCompanyName { get; set; }
