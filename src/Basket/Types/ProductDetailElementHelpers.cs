@@ -146,17 +146,17 @@ namespace Basket.Types
     /// An exact consumer match wins; otherwise the first key sharing any flag with the consumer is
     /// used.
     /// </summary>
-    public static List<string> GetSortingDefinitions(this IDictionary<Consumers, List<string>> obj, Consumers consumer)
+    public static List<string> GetSortingDefinitions(this IDictionary<Consumers, List<string>> sortingDefinitionsByConsumer, Consumers consumer)
     {
-      if (obj == null)
+      if (sortingDefinitionsByConsumer == null)
         return null;
       
-      if (obj.TryGetValue(consumer, out var sortingDefinitions))
+      if (sortingDefinitionsByConsumer.TryGetValue(consumer, out var sortingDefinitions))
         return sortingDefinitions;
 
-      var keyConsumer = obj.Keys.Select(x => (Consumers?)(x.Supports(consumer) ? x : (Consumers?)null)).FirstOrDefault(x => x.HasValue);
+      var keyConsumer = sortingDefinitionsByConsumer.Keys.Select(x => x.Supports(consumer) ? x : (Consumers?)null).FirstOrDefault(x => x.HasValue);
 
-      return keyConsumer.HasValue ? obj[keyConsumer.Value] : null;
+      return keyConsumer.HasValue ? sortingDefinitionsByConsumer[keyConsumer.Value] : null;
     }
   }
 }
