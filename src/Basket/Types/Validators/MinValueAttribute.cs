@@ -63,8 +63,7 @@ namespace Basket.Types.Validators
         {
             if (value != null && value is Guid)
             {
-                Guid check = Guid.Empty;
-                if (!check.Equals(value)) return true;
+                if (!Guid.Empty.Equals(value)) return true;
             }
 
             return false;
