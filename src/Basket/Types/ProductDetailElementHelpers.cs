@@ -68,6 +68,7 @@ namespace Basket.Types
 
         var orderedElements = definedElements?.OrderBy(x => x.Index).ToList();
         var swappedIndexes  = definedElements?.Select(x => orderedElements[definedElements.IndexOf(x)].Index).ToList();
+        var maxIndex        = elements.Max(x => x.Index);
 
         sorted = elements
                 .OrderBy(x => x.IsGroup)
@@ -91,7 +92,7 @@ namespace Basket.Types
                               case SortingDefinitionsPosition.End: 
                                 var endIndex = sortingDefinitions.IndexOf(x.Key);
                                 if (endIndex < 0)
-                                  return x.Index - elements.Max(e => e.Index) - 1;
+                                  return x.Index - maxIndex - 1;
                                 return endIndex;
                             default: throw new ArgumentOutOfRangeException(nameof(position), position, null);
                           }
